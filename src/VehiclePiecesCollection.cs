@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace VehicleFactory
+{
+    public class VehiclePiecesCollection : MonoBehaviour
+    {
+    }
+}

@@ -49,7 +49,7 @@ namespace TellaDor.Services
 
         private IEnumerable<UserVehicle> FilterUserVehicleByKeys(IEnumerable<string> menuKeys, IEnumerable<UserVehicle> userVehicles)
         {
-            return userVehicles.Where(us => menuKeys.Contains(us.key));
+            return userVehicles.Where(uv => menuKeys.Contains(uv.key));
         }
 
         public UserVehicleHelper GetByMenuKey(string menuKey)
